@@ -1,0 +1,1 @@
+CREATE TABLE tbEquation (KeyWords TEXT(255), Equation MEMO);
