@@ -1,7 +1,7 @@
 /*
  * Stand-in for Microsoft Word's interop (no Word on this machine): only what frmAddEquation calls.
  * Application shows a small window with a text box to type a document into; selecting text in
- * it raises WindowSelectionChange, and ActiveWindow.GetPoint gives a range's screen point.
+ * it (mouse or key let go) raises WindowSelectionChange, and ActiveWindow.GetPoint gives a range's screen point.
  */
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -19,7 +19,7 @@ namespace Microsoft.Office.Interop.Word
     [ProgId("Word.Application")]
     public class Application : ApplicationEvents4_Event
     {
-        private readonly Form form = new Form { Text = "Word", Width = 400, Height = 300, StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) };
+        private readonly Form form = new Form { Text = "Word", Width = 400, Height = 300, StartPosition = FormStartPosition.Manual, Location = new Point(0, 200) };
         private readonly RichTextBox box = new RichTextBox { Dock = DockStyle.Fill, Multiline = true };
 
         public event ApplicationEvents4_WindowSelectionChangeEventHandler WindowSelectionChange;
@@ -27,8 +27,14 @@ namespace Microsoft.Office.Interop.Word
         public Application()
         {
             form.Controls.Add(box);
-            box.SelectionChanged += (s, e) => WindowSelectionChange?.Invoke(
-                new Selection { Range = new Range { Start = box.SelectionStart, End = box.SelectionStart + box.SelectionLength }, Text = box.SelectedText });
+            // Mono raises SelectionChanged before a selection is complete: report it when the mouse or key is let go.
+            box.MouseUp += (s, e) => Select();
+            box.KeyUp += (s, e) => Select();
+        }
+
+        private void Select()
+        {
+            WindowSelectionChange?.Invoke(new Selection { Range = new Range { Start = box.SelectionStart, End = box.SelectionStart + box.SelectionLength }, Text = box.SelectedText });
         }
 
         public bool Visible
