@@ -45,7 +45,8 @@ namespace ValvoTra
         
         public static bool IsNetWorkConnect()
         {
-            return true;
+            int flags;
+            return InternetGetConnectedState(out flags, 0);
         }
     }
 }
