@@ -1,7 +1,6 @@
 /*
- * Stand-in for Microsoft Word's interop (no Word on this machine): only what frmAddEquation calls.
- * Application shows a small window with a text box to type a document into; selecting text in
- * it (mouse or key let go) raises WindowSelectionChange, and ActiveWindow.GetPoint gives a range's screen point.
+ * Stand-in for Microsoft Word's interop (no Word here): only what frmAddEquation calls. Application
+ * is a window with a text box; letting go of the mouse or a key there raises WindowSelectionChange.
  */
 using System.Drawing;
 using System.Runtime.InteropServices;
