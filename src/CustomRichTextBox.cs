@@ -51,7 +51,7 @@ namespace ValvoTra
         /// <summary> 
         /// 是否隐藏光标，设为false则显示光标
         /// </summary> 
-        [Description("隐藏光标"), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DefaultValue("我的面板")]    
+        [Description("隐藏光标"), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DefaultValue(false)]    
         public bool HideCaret
         {
             get { return _HideCaret; }

@@ -78,7 +78,10 @@ namespace ValvoTra
                 }
             }
 
-            RegisterHotKey(handle, hotkeyID, keyModi, vk);
+            if (!RegisterHotKey(handle, hotkeyID, keyModi, vk))
+            {
+                throw new System.ComponentModel.Win32Exception();
+            }
             this.lstHotkey.Add(hotkeyID);
         }
 

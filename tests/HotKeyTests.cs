@@ -15,7 +15,6 @@ namespace ValvoTra.Tests
         {
             var hotKey = new HotKey();
             var ctrl = HotKey.KeyModifiers.Ctrl;
-            // Another window can take Ctrl+vk only while it is free.
             Func<Keys, bool> free = vk => RegisterHotKey((IntPtr)2, (int)vk, 2, vk);
             hotKey.hotkeyAdd((IntPtr)1, 1, ctrl, Keys.F1);
             Assert.False(free(Keys.F1));
@@ -26,6 +25,13 @@ namespace ValvoTra.Tests
             hotKey.hotkeyAdd((IntPtr)1, 2, ctrl, Keys.F3);
             hotKey.hotkeyClear((IntPtr)1);
             Assert.True(free(Keys.F3));
+        }
+
+        [Fact]
+        public void HotkeyAddThrowsWhenAnotherWindowHoldsTheCombination()
+        {
+            RegisterHotKey((IntPtr)2, 4, 2, Keys.F4);
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => new HotKey().hotkeyAdd((IntPtr)1, 4, HotKey.KeyModifiers.Ctrl, Keys.F4));
         }
     }
 }

@@ -19,7 +19,6 @@ namespace ValvoTra.Tests
                 var box = (RichTextBox)word.Controls[0];
                 box.Text = doc;
                 box.Select(0, length);
-                // The user lets go of the key that made the selection.
                 typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.ShiftKey) });
                 form.Controls["rtKey"].Text = key;
                 ((Button)form.Controls["btnAddFile"]).PerformClick();

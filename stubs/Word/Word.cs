@@ -26,7 +26,6 @@ namespace Microsoft.Office.Interop.Word
         public Application()
         {
             form.Controls.Add(box);
-            // Mono raises SelectionChanged before a selection is complete: report it when the mouse or key is let go.
             box.MouseUp += (s, e) => Select();
             box.KeyUp += (s, e) => Select();
         }
