@@ -14,7 +14,6 @@ namespace ValvoTra
 {
 	public class frmAddEquation : System.Windows.Forms.Form
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public frmAddEquation()
 		{
 			this.InitializeComponent();
@@ -56,7 +55,6 @@ namespace ValvoTra
 
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnAddFile_Click(object sender, System.EventArgs e)
 		{
 			if (this.iSelEnd <= this.iSelStart)
@@ -75,7 +73,6 @@ namespace ValvoTra
 		/// <summary>
 		/// The screen point just below the selection in Word's active window.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private System.Drawing.Point getWordPoint()
 		{
 			int left, top, width, height;
@@ -83,14 +80,12 @@ namespace ValvoTra
 			return new System.Drawing.Point(left, top + height);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void EQAutoInsert2MDB()
 		{
 			this.conn.Execute("INSERT INTO tbEquation (KeyWords, Equation) VALUES (?, ?)", this.rtKey.Text, this.rtRes.Text);
 			modPub.msgbox("公式已添加！");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void frmAddEquation_Load(object sender, System.EventArgs e)
 		{
 			this.wdApp = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application");
@@ -100,7 +95,6 @@ namespace ValvoTra
 			this.conn = new conn2MDB();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void wdApp_WindowSelectionChange(Microsoft.Office.Interop.Word.Selection Sel)
 		{
 			this.wdSel = Sel;
@@ -110,7 +104,6 @@ namespace ValvoTra
 			this.Location = this.getWordPoint();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void frmAddEquation_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			if (this.wdEvent != null)
@@ -123,13 +116,11 @@ namespace ValvoTra
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnQuit_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -144,7 +135,6 @@ namespace ValvoTra
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough()]
 		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();

@@ -27,7 +27,7 @@ namespace ValvoTra
                     f.ShowDialog();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 LangBox.Show(sText, null);
             }
